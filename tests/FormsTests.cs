@@ -14,7 +14,7 @@ namespace Tests
         /// <summary>
         /// Runs the action on the next modal form, from inside its message loop.
         /// </summary>
-        internal static void OnNextDialog(Action<Form> action)
+        private static void OnNextDialog(Action<Form> action)
         {
             Timer timer = new Timer();
             timer.Interval = 50;
