@@ -67,11 +67,14 @@ namespace Tests
         [Fact]
         public void MsgCheckBoxHandsBackTheTickAndShowsItsCaptions()
         {
-            FormMsg shown = null;
+            string[] texts = null;
+            Image icon = null;
             MsgCheckBox.Localize("Hinweis", "Nicht mehr zeigen", "Gut", "Ja", "Nein", "Abbrechen");
             OnNextDialog(f =>
             {
-                shown = (FormMsg)f;
+                FormMsg shown = (FormMsg)f;
+                texts = new[] { shown.Text, shown.Message, shown.CheckboxText, shown.ButtonOKText };
+                icon = shown.MsgIcon;
                 shown.CheckboxChecked = true;
                 f.DialogResult = DialogResult.OK;
             });
@@ -80,11 +83,8 @@ namespace Tests
             MsgCheckBox.Localize("Information", "Do not show this next time.", "OK", "Yes", "No", "Cancel");
 
             Assert.True(doNotShow);
-            Assert.Equal("Hinweis", shown.Text);
-            Assert.Equal("Hello you", shown.Message);
-            Assert.Equal("Nicht mehr zeigen", shown.CheckboxText);
-            Assert.Equal("Gut", shown.ButtonOKText);
-            Assert.NotNull(shown.MsgIcon);
+            Assert.Equal(new[] { "Hinweis", "Hello you", "Nicht mehr zeigen", "Gut" }, texts);
+            Assert.NotNull(icon);
         }
 
         [Fact]

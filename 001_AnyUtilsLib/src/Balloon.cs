@@ -28,12 +28,19 @@ namespace AnyUtilsLib{
 
 		/// <summary>
 		/// Each balloon gets its own new ToolTip. It starts inactive, and the callers show it once
-		/// briefly before activating it.
+		/// briefly before activating it. A timer disposes it once the balloon has closed.
 		/// </summary>
 		private static ToolTip CreateToolTip(){
 			ToolTip tt=new ToolTip();
 			tt.IsBalloon=true;
 			tt.Active=false;
+			Timer timer=new Timer();
+			timer.Interval=MIN_DURATION+duration;
+			timer.Tick+=delegate{
+				timer.Dispose();
+				tt.Dispose();
+			};
+			timer.Start();
 			return tt;
 		}
 

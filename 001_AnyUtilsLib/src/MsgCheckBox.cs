@@ -39,11 +39,14 @@ namespace AnyUtilsLib
 
         public static void Info(string text, ref bool checkboxChecked)
         {
-            FormMsg msgBox = CreateFormMsg(TITLE_INFO, text, CHECKBOX_TEXT,
-                SystemIcons.Information.ToBitmap(), checkboxChecked);
-            msgBox.ShowDialog();
-            // The checkbox state is copied back however the dialog was closed.
-            checkboxChecked = msgBox.CheckboxChecked;
+            using (Image icon = SystemIcons.Information.ToBitmap())
+            using (FormMsg msgBox = CreateFormMsg(TITLE_INFO, text, CHECKBOX_TEXT,
+                icon, checkboxChecked))
+            {
+                msgBox.ShowDialog();
+                // The checkbox state is copied back however the dialog was closed.
+                checkboxChecked = msgBox.CheckboxChecked;
+            }
         }
 
         public static void Info(string text, ref bool checkboxChecked, params object[] args)

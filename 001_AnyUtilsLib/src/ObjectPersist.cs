@@ -8,25 +8,27 @@ namespace AnyUtilsLib{
 		public static void Write(object obj,  string filename){
 			// Uses the object's runtime type, so Read must be given that same type.
 			XmlSerializer s=new XmlSerializer(obj.GetType());
-			TextWriter w=new StreamWriter(filename);
-			s.Serialize(w,obj);
-			w.Close();
+			using(TextWriter w=new StreamWriter(filename)){
+				s.Serialize(w,obj);
+				w.Close();
+			}
 		}
 
 
 		public static object Read(Type type,  string filename){
 			XmlSerializer s=new XmlSerializer(type);
-			TextReader r=new StreamReader(filename);
-			XmlReaderSettings settings=new XmlReaderSettings();
-			// With DTDs prohibited and no resolver, a DTD in the file causes an exception and
-			// external entities are never fetched.
-			settings.DtdProcessing=DtdProcessing.Prohibit;
-			settings.XmlResolver=null;
-			XmlReader xr=XmlReader.Create(r,settings);
-			object o=s.Deserialize(xr);
-			xr.Close();
-			r.Close();
-			return o;
+			using(TextReader r=new StreamReader(filename)){
+				XmlReaderSettings settings=new XmlReaderSettings();
+				// With DTDs prohibited and no resolver, a DTD in the file causes an exception and
+				// external entities are never fetched.
+				settings.DtdProcessing=DtdProcessing.Prohibit;
+				settings.XmlResolver=null;
+				XmlReader xr=XmlReader.Create(r,settings);
+				object o=s.Deserialize(xr);
+				xr.Close();
+				r.Close();
+				return o;
+			}
 		}
 
 	}

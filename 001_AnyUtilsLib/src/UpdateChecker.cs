@@ -32,12 +32,22 @@ namespace AnyUtilsLib
 	// return productinfo if update available.
         public static ProductInfo Check(string oldVersion, string checkURL)
         {
-            WebClient w = new WebClient();
-            // The response is stored in a temp file because ObjectPersist.Read takes a file name.
-            string f = Path.GetTempFileName();
-            w.DownloadFile(checkURL, f);
-            ProductInfo pi = (ProductInfo)ObjectPersist.Read(typeof(ProductInfo), f);
-            File.Delete(f);
+            ProductInfo pi;
+            using (WebClient w = new WebClient())
+            {
+                // The response is stored in a temp file because ObjectPersist.Read takes a file
+                // name.
+                string f = Path.GetTempFileName();
+                try
+                {
+                    w.DownloadFile(checkURL, f);
+                    pi = (ProductInfo)ObjectPersist.Read(typeof(ProductInfo), f);
+                }
+                finally
+                {
+                    File.Delete(f);
+                }
+            }
             // check is there is a new version number
             if (CompareVersion(pi.Version, oldVersion) > 0)
             {

@@ -41,7 +41,7 @@ namespace AnyUtilsLib{
 		public static XmlSerializableFont FromFont(Font font){
 			XmlSerializableFont xmlSerializableFont=new XmlSerializableFont();
 			xmlSerializableFont.FontName=font.Name;
-			xmlSerializableFont.FontSize=font.Size;
+			xmlSerializableFont.FontSize=font.SizeInPoints;
 			xmlSerializableFont.FontStyle=font.Style;
 			return xmlSerializableFont;
 		}
@@ -51,8 +51,7 @@ namespace AnyUtilsLib{
 		}
 
 		public static Font ToFont(XmlSerializableFont xmlSerializableFont){
-			// This overload always creates the font in points, while FromFont copies Size in the
-			// source font's own Unit.
+			// This overload creates the font in points, the unit in which FromFont stores the size.
 			return new Font(xmlSerializableFont.FontName, xmlSerializableFont.FontSize, xmlSerializableFont.FontStyle);
 		}
 	}
