@@ -217,7 +217,7 @@ namespace AnyUtilsLib{
 		private static void CenterWindow(IntPtr hChildWnd){
 			Rectangle recChild=new Rectangle(0,0,0,0);
 			
-                        bool success = GetWindowRect(hChildWnd, ref recChild);
+			GetWindowRect(hChildWnd, ref recChild);
 			
 			// GetWindowRect fills left, top, right and bottom, so Width and Height here hold right
 			// and bottom. For left 100 and right 400, the width is 300.
@@ -225,7 +225,7 @@ namespace AnyUtilsLib{
 			int height = recChild.Height - recChild.Y;
 			
 			Rectangle recParent=new Rectangle(0,0,0,0);
-			success = GetWindowRect(_owner.Handle, ref recParent);
+			GetWindowRect(_owner.Handle, ref recParent);
 			
 			Point ptCenter=new Point(0,0);
 			// The centre is left plus half the width. For a parent spanning 200 to 1000, that is
@@ -244,7 +244,7 @@ namespace AnyUtilsLib{
 			ptStart.Y = (ptStart.Y < 0) ? 0 : ptStart.Y;
 			
 			// The size is unchanged; the window is only moved, without repainting.
-			int result = MoveWindow(hChildWnd, ptStart.X, ptStart.Y, width, height, false);
+			MoveWindow(hChildWnd, ptStart.X, ptStart.Y, width, height, false);
 		}
 	}
 }

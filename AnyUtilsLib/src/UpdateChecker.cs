@@ -14,9 +14,8 @@ namespace AnyUtilsLib
         /// </summary>
         private static int CompareVersion(string v1, string v2)
         {
-            char c = '.';
-            string [] s1 = CommUtils.SplitIgnoresEmpty(v1, c);
-            string [] s2 = CommUtils.SplitIgnoresEmpty(v2, c);
+            string [] s1 = CommUtils.SplitIgnoresEmpty(v1, '.');
+            string [] s2 = CommUtils.SplitIgnoresEmpty(v2, '.');
             int l = Math.Min(s1.Length, s2.Length);
             for (int i = 0; i < l; i++)
             {
